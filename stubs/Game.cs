@@ -1,4 +1,4 @@
-// Stand-in for the game's assemblies, which can't be had here: called members only, plain behaviour.
+// Stand-in for the game's assemblies: called members only.
 using System.Collections.Generic;
 using System.Linq;
 using Verse;

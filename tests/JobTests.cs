@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Runtime.CompilerServices;
 using RimWorld;
 using Verse;
 using Xunit;
@@ -7,25 +8,38 @@ namespace ZalriRen
 {
     public class JobTests
     {
+        static JobTests() => RuntimeHelpers.RunClassConstructor(typeof(HarmonyPatches).TypeHandle);
+
         private static Map MapWith(bool home, params float[] energies)
         {
-            Map map = new Map { IsPlayerHome = home };
-            map.listerBuildings.allBuildingsColonist.Add(new Building());
-            foreach (float energy in energies)
-            {
-                Building battery = new Building();
-                battery.comps.Add(new CompPowerBattery { StoredEnergy = energy });
-                map.listerBuildings.allBuildingsColonist.Add(battery);
-            }
-
+            Map map = new() { IsPlayerHome = home };
+            map.listerBuildings.allBuildingsColonist.Add(new());
+            map.listerBuildings.allBuildingsColonist.AddRange(energies.Select(energy => new Building { comps = { new CompPowerBattery { StoredEnergy = energy } } }));
             return map;
         }
 
         [Fact]
         public void UsableBatteriesHoldMoreThan50()
         {
-            Building usable = IncidentWorker_SSShortCircuit.UsableBatteries(MapWith(true, 50, 51)).Single();
-            Assert.Equal(51, usable.TryGetComp<CompPowerBattery>().StoredEnergy);
+            Assert.Equal(51, IncidentWorker_SSShortCircuit.UsableBatteries(MapWith(true, 50, 51)).Single().TryGetComp<CompPowerBattery>().StoredEnergy);
+        }
+
+        [Fact]
+        public void AlertOnlyOnHomeMapWithoutBattery()
+        {
+            Alert_NeedBatteries alert = new();
+            Assert.True(alert.NeedBatteries(MapWith(true)));
+            Assert.False(alert.NeedBatteries(MapWith(true, 0)));
+            Assert.False(alert.NeedBatteries(MapWith(false)));
+            Assert.False(alert.NeedBatteries(new() { IsPlayerHome = true }));
+        }
+
+        [Fact]
+        public void ShortCircuitKeepsResult()
+        {
+            IncidentWorker_ShortCircuit worker = new();
+            Assert.True(worker.TryExecuteWorker(new() { target = MapWith(true, 1) }));
+            Assert.False(worker.TryExecuteWorker(new() { target = MapWith(true) }));
         }
     }
 }

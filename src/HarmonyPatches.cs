@@ -1,0 +1,14 @@
+using HarmonyLib;
+using Verse;
+
+namespace ZalriRen
+{
+    [StaticConstructorOnStartup]
+    public static class HarmonyPatches
+    {
+        static HarmonyPatches()
+        {
+            new Harmony("ZalriRen").PatchAll();
+        }
+    }
+}
