@@ -17,7 +17,7 @@ namespace ZalriRen
         {
             // Only colonist buildings with a battery comp holding more than 50 stored energy
             // count; a battery at exactly 50 or empty is excluded.
-            return map.listerBuildings.allBuildingsColonist.Cast<Building>().Where(battery => battery.TryGetComp<CompPowerBattery>() != null && battery.TryGetComp<CompPowerBattery>().StoredEnergy > 50);
+            return map.listerBuildings.allBuildingsColonist.Where(battery => battery.TryGetComp<CompPowerBattery>() != null && battery.TryGetComp<CompPowerBattery>().StoredEnergy > 50);
         }
 
         /// <summary>
