@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Verse;
 
-namespace UnityEngine
-{
-    internal class Unused
-    {
-    }
-}
-
 namespace Verse
 {
     public class StaticConstructorOnStartupAttribute : System.Attribute
