@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Runtime.CompilerServices;
+using HarmonyLib;
 using RimWorld;
 using Verse;
 using Xunit;
@@ -40,6 +41,7 @@ namespace ZalriRen
             IncidentWorker_ShortCircuit worker = new();
             Assert.True(worker.TryExecuteWorker(new() { target = MapWith(true, 1) }));
             Assert.False(worker.TryExecuteWorker(new() { target = MapWith(true) }));
+            Assert.Equal(Priority.Last, Harmony.GetPatchInfo(typeof(IncidentWorker_ShortCircuit).GetMethod("TryExecuteWorker")).Postfixes.Single().priority);
         }
     }
 }
